@@ -298,6 +298,7 @@ namespace Ouinkun
         private void PibImgSub_MouseDown(object sender, MouseEventArgs e)
         {
             this._intMsFlg = 1;
+            this._pntPicPosE = this._pntPicPosS;
             this._pntMsPos = new Point(e.X, e.Y);
             this._pntMsPos = this.PibImgTrg.PointToClient(this._pntMsPos);
 
@@ -340,6 +341,8 @@ namespace Ouinkun
         {
             timer.Enabled = false;
             timer.Stop();
+            // The corner a pan ended at is the base for the next pan and zoom.
+            this._pntPicPosS = this._pntPicPosE;
             // フレータングウィンドットを再描画
             this.ReDrawPicCtrlSub(true);
         }
@@ -634,6 +637,7 @@ namespace Ouinkun
                         {
                             EventArgsImg args = new EventArgsImg();
                             args.BitmapImg = bmp;
+                            args.FileName = Args[1];
                             PicImgFileChanged(sender, args);    // イメージドロップイベント
                         }
                     }

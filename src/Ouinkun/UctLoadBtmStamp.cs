@@ -30,7 +30,7 @@ namespace Ouinkun
 
         public event EventHandler<EventArgsImg> CloseEventHandler;
         /// <summary>
-        /// Used only to read DeviceDpi for the millimetre and pixel conversions.
+        /// Used only to read the DPI (DpiX of its Graphics) for the millimetre and pixel conversions.
         /// </summary>
         Control ctrl = new Control();  // ダミーコントロール（DPI取得用）
 
@@ -63,8 +63,8 @@ namespace Ouinkun
                     // Several files can be picked, but only the first is shown.
                     this.PibStamp.Image = Image.FromFile(FilePath[0]);
                     // Pixels to millimetres: 300 px at 96 DPI gives 300 / 96 * 25.4 = 79.375 mm.
-                    this.TxbWidth.Text = (((float)PibStamp.Image.Width / (float)ctrl.DeviceDpi) * 25.4f).ToString();
-                    this.TxbHeight.Text = (((float)PibStamp.Image.Height / (float)ctrl.DeviceDpi) * 25.4f).ToString();
+                    this.TxbWidth.Text = (((float)PibStamp.Image.Width / (float)ctrl.CreateGraphics().DpiX) * 25.4f).ToString();
+                    this.TxbHeight.Text = (((float)PibStamp.Image.Height / (float)ctrl.CreateGraphics().DpiX) * 25.4f).ToString();
                 }
             }
         }
@@ -94,7 +94,7 @@ namespace Ouinkun
                 float.TryParse(this.TxbWidth.Text, out float InputWidth);
 
                 // Millimetres back to pixels: 79.375 mm at 96 DPI gives 300 px.
-                float ImgWidth = ((float)InputWidth * (float)ctrl.DeviceDpi) / 25.4f;
+                float ImgWidth = ((float)InputWidth * (float)ctrl.CreateGraphics().DpiX) / 25.4f;
                 // Height keeps the image's aspect ratio: a 300x150 image at ImgWidth 600 gives
                 // 300.
                 float ImgHeight = (float)PibStamp.Image.Height * (ImgWidth / (float)PibStamp.Image.Width);
