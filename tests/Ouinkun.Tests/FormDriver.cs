@@ -48,6 +48,11 @@ namespace Ouinkun.Tests
         public float Zoom => this.Get<float>("_snglZmVl");
         public Bitmap Overlay => this.Get<Bitmap>("_bmpImgSub");
 
+        /// <summary>The i-th placed stamp (a DragCtrlDef).</summary>
+        public object Stamp(int i) => ((System.Collections.IList)this.Get<object>("_lstCntrl"))[i];
+
+        public Point DropPoint(int i) => (Point)Get(this.Stamp(i), "DropPoint");
+
         /// <summary>Writes a white picture of the given size with the given extension.</summary>
         public string WritePicture(int width, int height, string ext = ".jpg")
         {

@@ -15,12 +15,8 @@ namespace Ouinkun.Tests
             { "TxbDate", "TxbNo", "TxbOther1", "TxbOther2", "TxbOther3", "PibStamp",
               "BtnDateEdit", "BtnNoEdit", "BtnOther1Edit", "BtnOther2Edit", "BtnOther3Edit", "BtnLoadStamp" };
 
-        private static object Stamp(FormDriver d, int i) => ((IList)d.Get<object>("_lstCntrl"))[i];
-
-        private static Point DropPoint(FormDriver d, int i) => (Point)FormDriver.Get(Stamp(d, i), "DropPoint");
-
         private static Rectangle Box(FormDriver d, int i) => new Rectangle(
-            DropPoint(d, i), new Size((int)FormDriver.Get(Stamp(d, i), "Width"), (int)FormDriver.Get(Stamp(d, i), "Height")));
+            d.DropPoint(i), new Size((int)FormDriver.Get(d.Stamp(i), "Width"), (int)FormDriver.Get(d.Stamp(i), "Height")));
 
         private static bool Inked(Bitmap bmp, Rectangle r, Func<Color, bool> ink)
         {
@@ -147,7 +143,7 @@ namespace Ouinkun.Tests
                 d.Drop(d.Get<TextBox>("TxbDate"), d.ClientOf(100, 200));
                 d.Drop(d.Get<PictureBox>("PibStamp"), d.ClientOf(600, 400));
 
-                Near(new Point(100, 200), DropPoint(d, 0));
+                Near(new Point(100, 200), d.DropPoint(0));
                 Assert.True(Inked(d.Overlay, Box(d, 0), Opaque));
                 Near(new Rectangle(600, 400, 40, 20), Box(d, 1));
                 Assert.Equal(Color.Blue.ToArgb(), d.Overlay.GetPixel(620, 410).ToArgb());
@@ -169,7 +165,7 @@ namespace Ouinkun.Tests
                 d.Mouse("PibImgSub_MouseMove", MouseButtons.Left, d.ClientOf(500, 400));
                 d.Mouse("PibImgSub_MouseUp", MouseButtons.Left, d.ClientOf(500, 400));
 
-                Near(new Point(500, 400), DropPoint(d, 0));
+                Near(new Point(500, 400), d.DropPoint(0));
                 Assert.Equal(Color.Blue.ToArgb(), d.Overlay.GetPixel(510, 410).ToArgb());
                 Assert.False(Inked(d.Overlay, new Rectangle(100, 100, 40, 20), Opaque));
             }

@@ -19,12 +19,12 @@ namespace Ouinkun.Tests
             using (FormDriver d = new FormDriver())
             {
                 d.Open(d.WritePicture(1200, 800));
-                PointF start = d.Shown.Location;
+                PointF start = new PointF((float)System.Math.Round(d.Shown.X), (float)System.Math.Round(d.Shown.Y));
 
                 Drag(d, new Point(200, 200), new Point(300, 200));
                 Drag(d, new Point(300, 200), new Point(330, 230));
                 PointF dragged = d.Shown.Location;
-                Assert.Equal(new PointF((float)System.Math.Round(start.X) + 130, (float)System.Math.Round(start.Y) + 30), dragged);
+                Assert.Equal(new PointF(start.X + 130, start.Y + 30), dragged);
 
                 d.Click("BtnZoomIn_Click");
                 Assert.Equal(dragged, d.Shown.Location);
@@ -32,7 +32,7 @@ namespace Ouinkun.Tests
                 d.Click("BtnRtFit_Click");
                 Drag(d, new Point(300, 300), new Point(300, 300));
                 d.Click("BtnZoomOut_Click");
-                Assert.Equal(new PointF((float)System.Math.Round(start.X), (float)System.Math.Round(start.Y)), d.Shown.Location);
+                Assert.Equal(start, d.Shown.Location);
             }
         }
     }

@@ -2,8 +2,6 @@ namespace Ouinkun.Tests
 {
     using System;
     using System.Drawing;
-    using System.Drawing.Imaging;
-    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
     using Xunit;
@@ -43,12 +41,7 @@ namespace Ouinkun.Tests
             using (FormDriver d = new FormDriver())
             {
                 d.Open(d.WritePicture(1200, 800));
-                string seal = Path.Combine(d.Dir, "seal.png");
-                using (Bitmap bmp = new Bitmap(300, 150))
-                {
-                    using (Graphics g = Graphics.FromImage(bmp)) g.Clear(Color.Red);
-                    bmp.Save(seal, ImageFormat.Png);
-                }
+                string seal = d.WritePicture(300, 150, ".png");
                 Control panel = OpenPanel(d);
 
                 Load(panel, seal);
@@ -64,8 +57,8 @@ namespace Ouinkun.Tests
 
                 d.Drop(d.Get<PictureBox>("PibStamp"), d.ClientOf(600, 400));
                 Bitmap overlay = d.Overlay;
-                Point at = (Point)FormDriver.Get(((System.Collections.IList)d.Get<object>("_lstCntrl"))[0], "DropPoint");
-                Assert.Equal(Color.Red.ToArgb(), overlay.GetPixel(at.X + 98, at.Y + 48).ToArgb());
+                Point at = d.DropPoint(0);
+                Assert.Equal(Color.White.ToArgb(), overlay.GetPixel(at.X + 98, at.Y + 48).ToArgb());
                 Assert.Equal(0, overlay.GetPixel(at.X + 102, at.Y + 25).A);
             }
         }
