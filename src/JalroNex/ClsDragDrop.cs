@@ -78,15 +78,16 @@ namespace JalroNex
                             if (ChkExt(extList, fileType))
                             {
                                 ((TextBox)control).Text = filePath[0];
-                                // Raised only when the extension passes ChkExt.
-                                TextBoxChangedEventHandler(s, e);
+                                // Raised only when the extension passes ChkExt, and only when
+                                // something subscribes.
+                                TextBoxChangedEventHandler?.Invoke(s, e);
                             }
                         }
                         //ピクチャー　サポート画像ファイル・・・ (*.bmp, *.jpeg, *.png, *.tiff) |*.bmp;*.jpg;*.png;*.tiff";
                         if (control.GetType() == typeof(PictureBox))
                         {
-                            // Returns null when the extension is rejected, and then no event is
-                            // raised.
+                            // Returns null when the extension is rejected or the file is not a
+                            // picture, and then no event is raised.
                             Bitmap bmp = GetBitmap(filePath[0], extList);
                             if (bmp != null)
                             {
@@ -95,7 +96,7 @@ namespace JalroNex
                                 imgData.Width = bmp.Width;
                                 imgData.Height = bmp.Height;
                                 imgData.FileName = filePath[0];
-                                PictureBoxChangedEventHandler(s, imgData);
+                                PictureBoxChangedEventHandler?.Invoke(s, imgData);
                             }
                         }
                     }
@@ -143,12 +144,22 @@ namespace JalroNex
             {
                 // アクセスモードでオープン
                 System.IO.FileStream fs = new System.IO.FileStream(FilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                Bitmap result = new Bitmap(fs);
+                // The bitmap reads from a copy in memory, which has to stay open as long as the
+                // bitmap does; the file itself is closed before the picture is decoded.
+                MemoryStream ms = new MemoryStream();
+                fs.CopyTo(ms);
                 fs.Close();
                 fs.Dispose();
-
-                //ビットマップを返す
-                return result;
+                try
+                {
+                    //ビットマップを返す
+                    return new Bitmap(ms);
+                }
+                catch (ArgumentException)
+                {
+                    // A file that is not a picture is refused like a wrong extension.
+                    return null;
+                }
             }
             return null;
         }
@@ -170,8 +181,8 @@ namespace JalroNex
             {
                 foreach (string str in StrList)
                 {
-                    // The comparison is case-sensitive, so ".PNG" does not match ".png".
-                    if (str == trgExt)
+                    // The comparison ignores case, so ".PNG" matches ".png".
+                    if (string.Equals(str, trgExt, StringComparison.OrdinalIgnoreCase))
                     {
                         result = true;
                         break;

@@ -126,6 +126,10 @@ namespace Ouinkun
         // タイマー処理
         private void TimerOnTime(object source, EventArgs e)
         {
+            // The overlay, canvas and Graphics drawn before are released first.
+            if (this._bmpImgSub != this._canvasSub) this._bmpImgSub.Dispose();
+            this._canvasSub.Dispose();
+            this._grpSub.Dispose();
             this._bmpImgSub = (Bitmap)(this._bmpImgSubClone.Clone());
             this._canvasSub = (Bitmap)(this._bmpImgSub.Clone());
             this._grpSub = Graphics.FromImage(this._canvasSub);
@@ -223,8 +227,8 @@ namespace Ouinkun
                 }
                 else
                 {
-                    // A square image does not fit either side and gets a fixed 75 percent.
-                    this._snglZmVl = 0.75f;     // 縦横同じ場合は既定値
+                    // A square image fits the shorter side of the box.
+                    this._snglZmVl = (float)((double)Math.Min(this.PibImgTrg.Width, this.PibImgTrg.Height) / (double)this._bmpImg.Width * CON_DISP_RT);
                 }
                 // Centres the image in both directions, and keeps the rounded origin in
                 // _pntPicPosS as the base for later panning and zooming.
@@ -243,7 +247,10 @@ namespace Ouinkun
                     (int)Math.Round(bx),
                     (int)Math.Round(by));
             }
-            PibImgTrg.CreateGraphics().DrawImage(this._bmpImg, this._rctF);
+            using (Graphics grp = PibImgTrg.CreateGraphics())
+            {
+                grp.DrawImage(this._bmpImg, this._rctF);
+            }
             PibImgTrg.Refresh();
         }
 
@@ -960,7 +967,7 @@ namespace Ouinkun
             string ext = Path.GetExtension(FileName);
             // The unscaled image is copied so saving leaves the shown image untouched; the overlay
             // is the same pixel size and goes on at the origin.
-            Bitmap newImg = new Bitmap((Bitmap)_bmpImg.Clone());
+            Bitmap newImg = new Bitmap(_bmpImg);
             Graphics grp = Graphics.FromImage(newImg);
 
             // Only .jpg and .jpeg are written; any other extension is ignored without a message.
@@ -968,12 +975,14 @@ namespace Ouinkun
             {
                 case ".JPEG":
                 case ".JPG":
-                    grp.DrawImage((Bitmap)_bmpImgSub.Clone(), new Point(0, 0));
+                    grp.DrawImage(_bmpImgSub, new Point(0, 0));
                     newImg.Save(FileName, ImageFormat.Jpeg);
                     break;
                 default:
                     break;
             }
+            grp.Dispose();
+            newImg.Dispose();
         }
 
         /// <summary>
@@ -1005,6 +1014,9 @@ namespace Ouinkun
 
                 DragCtrl.Width = (int)sf.Width;
                 DragCtrl.Height = (int)sf.Height;
+                Font.Dispose();
+                brush.Dispose();
+                stringFormat.Dispose();
             }
             else if (DragCtrl.ObjType == typeof(System.Windows.Forms.PictureBox))
             {
@@ -1015,6 +1027,7 @@ namespace Ouinkun
                 float y = DragCtrl.DropPoint.Y;
 
                 Grp.DrawImage(bmp, x, y, DragCtrl.Width, DragCtrl.Height);
+                bmp.Dispose();
             }
         }
 
@@ -1044,6 +1057,9 @@ namespace Ouinkun
 
                 DragCtrl.Width = (int)sf.Width;
                 DragCtrl.Height = (int)sf.Height;
+                Font.Dispose();
+                brush.Dispose();
+                stringFormat.Dispose();
             }
             else if (DragCtrl.ObjType == typeof(System.Windows.Forms.PictureBox))
             {
@@ -1053,6 +1069,7 @@ namespace Ouinkun
                 float y = (DragCtrl.DropPoint.Y - (int)this._rctF.Y) / this._snglZmVl ;
 
                 Grp.DrawImage(bmp, x, y, DragCtrl.Width, DragCtrl.Height);
+                bmp.Dispose();
             }
         }
 
@@ -1097,6 +1114,10 @@ namespace Ouinkun
             }
 
             //初期化
+            // The overlay, canvas and Graphics drawn before are released first.
+            if (this._bmpImgSub != this._canvasSub) this._bmpImgSub.Dispose();
+            this._canvasSub.Dispose();
+            this._grpSub.Dispose();
             this._bmpImgSub = new Bitmap(this._bmpImgSubClone.Width , this._bmpImgSubClone.Height);
             this._canvasSub = (Bitmap)this._bmpImgSub.Clone();
             this._grpSub = Graphics.FromImage(this._canvasSub);
@@ -1121,6 +1142,7 @@ namespace Ouinkun
             // This draws onto the canvas copy, not onto the freshly blanked _bmpImgSub, so the
             // stamps just drawn stay in image pixels.
             this._grpSub.DrawImage(this._bmpImgSub, this._rctF);
+            this._bmpImgSub.Dispose();
 
             //貼り付け完了
             this._bmpImgSub = this._canvasSub;

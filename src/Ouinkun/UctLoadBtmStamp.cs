@@ -60,8 +60,11 @@ namespace Ouinkun
                     string[] FilePath = dlg.FileNames;
 
                     this.PibStamp.SizeMode = PictureBoxSizeMode.Zoom;
-                    // Several files can be picked, but only the first is shown.
+                    // Several files can be picked, but only the first is shown. The picture
+                    // loaded before is released, which also frees its file.
+                    Image oldImage = this.PibStamp.Image;
                     this.PibStamp.Image = Image.FromFile(FilePath[0]);
+                    oldImage?.Dispose();
                     // Pixels to millimetres: 300 px at 96 DPI gives 300 / 96 * 25.4 = 79.375 mm.
                     this.TxbWidth.Text = (((float)PibStamp.Image.Width / (float)ctrl.CreateGraphics().DpiX) * 25.4f).ToString();
                     this.TxbHeight.Text = (((float)PibStamp.Image.Height / (float)ctrl.CreateGraphics().DpiX) * 25.4f).ToString();
@@ -129,11 +132,11 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void TxbWidth_Leave(object sender, System.EventArgs e)
         {
-            // Text that is not a whole number leaves Wid at 0, so the height becomes 0.
-            int.TryParse(this.TxbWidth.Text, out int Wid);
+            // Text that is not a number leaves Wid at 0, so the height becomes 0.
+            float.TryParse(this.TxbWidth.Text, out float Wid);
             if (this.PibStamp.Image != null)
             {
-                float Height = (float)this.PibStamp.Height * ((float)Wid / (float)this.PibStamp.Image.Width);
+                float Height = (float)this.PibStamp.Image.Height * ((float)Wid / (float)this.PibStamp.Image.Width);
                 this.TxbHeight.Text = System.Math.Round((double)Height).ToString();
             }
         }
@@ -144,10 +147,10 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void TxbHeight_Leave(object sender, System.EventArgs e)
         {
-            int.TryParse(this.TxbHeight.Text, out int Hgt);
+            float.TryParse(this.TxbHeight.Text, out float Hgt);
             if (this.PibStamp.Image != null)
             {
-                float Width = (float)this.PibStamp.Width * ((float)Hgt / (float)this.PibStamp.Image.Height);
+                float Width = (float)this.PibStamp.Image.Width * ((float)Hgt / (float)this.PibStamp.Image.Height);
                 this.TxbWidth.Text = System.Math.Round((double)Width).ToString();
             }
         }

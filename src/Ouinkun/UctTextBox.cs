@@ -5,7 +5,8 @@ namespace Ouinkun
     using System.Windows.Forms;
 
     /// <summary>
-    /// Text box with a 1-pixel black frame drawn by the user control around it.
+    /// Text box with a 1-pixel black frame drawn around it on the picture box behind it, which
+    /// covers the whole user control.
     /// </summary>
     public class UctTextBox : UserControl
     {
@@ -26,11 +27,12 @@ namespace Ouinkun
         {
             Graphics g = e.Graphics;
             Pen p = new Pen(Color.FromArgb(0, 0, 0), 1);
-            // The box is at (0,0), so the size arguments come to the box's width and height, e.g.
-            // 65 by 19.
-            Rectangle r = new Rectangle(this.TxbDate.Location.X, this.TxbDate.Location.Y, this.TxbDate.Location.X + this.TxbDate.Width, this.TxbDate.Location.Y + this.TxbDate.Height);
+            // The frame runs one pixel outside the box, which sits at (1,1), so at the designed
+            // size it is drawn from (0,0) to (64,19), inside the 65 by 20 picture box.
+            Rectangle r = new Rectangle(this.TxbDate.Location.X - 1, this.TxbDate.Location.Y - 1, this.TxbDate.Width + 1, this.TxbDate.Height + 1);
 
             g.DrawRectangle(p, r);
+            p.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -52,9 +54,10 @@ namespace Ouinkun
             // TxbDate
             // 
             this.TxbDate.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.TxbDate.Location = new Point(0, 0);
+            this.TxbDate.AutoSize = false;
+            this.TxbDate.Location = new Point(1, 1);
             this.TxbDate.Name = "TxbDate";
-            this.TxbDate.Size = new Size(65, 19);
+            this.TxbDate.Size = new Size(63, 18);
             this.TxbDate.TabIndex = 3;
             // 
             // Pbx
@@ -74,7 +77,7 @@ namespace Ouinkun
             this.Controls.Add(this.Pbx);
             this.Name = "UctTextBox";
             this.Size = new Size(65, 20);
-            this.Paint += new PaintEventHandler(this.UctTextBox_Paint);
+            this.Pbx.Paint += new PaintEventHandler(this.UctTextBox_Paint);
             this.Resize += new System.EventHandler(this.UctTextBox_Resize);
             ((ISupportInitialize)(this.Pbx)).EndInit();
             this.ResumeLayout(false);

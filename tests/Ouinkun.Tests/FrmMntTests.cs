@@ -109,14 +109,15 @@ namespace Ouinkun.Tests
         [InlineData(1000, 500, "Width")]
         [InlineData(500, 1000, "Height")]
         [InlineData(600, 600, "")]
-        public void FitTakesTheLongSideOrSeventyFivePercentForASquare(int width, int height, string side)
+        public void FitTakesTheLongSideOrTheShorterSideOfTheBoxForASquare(int width, int height, string side)
         {
             using (FormDriver d = new FormDriver())
             {
                 d.Open(d.WritePicture(width, height));
                 Size box = d.Picture.Size;
                 float expected = side == "Width" ? (float)(box.Width / (double)width * 0.975)
-                    : side == "Height" ? (float)(box.Height / (double)height * 0.975) : 0.75f;
+                    : side == "Height" ? (float)(box.Height / (double)height * 0.975)
+                    : (float)(Math.Min(box.Width, box.Height) / (double)width * 0.975);
                 Assert.Equal(expected, d.Zoom);
                 Assert.Equal((box.Width - expected * width) / 2f, d.Shown.X, 3);
                 Assert.Equal((box.Height - expected * height) / 2f, d.Shown.Y, 3);
