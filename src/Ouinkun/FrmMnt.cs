@@ -126,10 +126,7 @@ namespace Ouinkun
         // タイマー処理
         private void TimerOnTime(object source, EventArgs e)
         {
-            // The overlay, canvas and Graphics drawn before are released first.
-            if (this._bmpImgSub != this._canvasSub) this._bmpImgSub.Dispose();
-            this._canvasSub.Dispose();
-            this._grpSub.Dispose();
+            this.DisposeSub();
             this._bmpImgSub = (Bitmap)(this._bmpImgSubClone.Clone());
             this._canvasSub = (Bitmap)(this._bmpImgSub.Clone());
             this._grpSub = Graphics.FromImage(this._canvasSub);
@@ -1102,6 +1099,17 @@ namespace Ouinkun
         }
 
         /// <summary>
+        /// Releases the overlay, canvas and Graphics drawn before, before new ones are made. The
+        /// overlay is often the canvas itself.
+        /// </summary>
+        private void DisposeSub()
+        {
+            if (this._bmpImgSub != this._canvasSub) this._bmpImgSub.Dispose();
+            this._canvasSub.Dispose();
+            this._grpSub.Dispose();
+        }
+
+        /// <summary>
         /// 指定コントロール再表示
         /// </summary>
         /// <param name="CurDisp"></param>
@@ -1114,10 +1122,7 @@ namespace Ouinkun
             }
 
             //初期化
-            // The overlay, canvas and Graphics drawn before are released first.
-            if (this._bmpImgSub != this._canvasSub) this._bmpImgSub.Dispose();
-            this._canvasSub.Dispose();
-            this._grpSub.Dispose();
+            this.DisposeSub();
             this._bmpImgSub = new Bitmap(this._bmpImgSubClone.Width , this._bmpImgSubClone.Height);
             this._canvasSub = (Bitmap)this._bmpImgSub.Clone();
             this._grpSub = Graphics.FromImage(this._canvasSub);

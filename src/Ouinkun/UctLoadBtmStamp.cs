@@ -66,8 +66,11 @@ namespace Ouinkun
                     this.PibStamp.Image = Image.FromFile(FilePath[0]);
                     oldImage?.Dispose();
                     // Pixels to millimetres: 300 px at 96 DPI gives 300 / 96 * 25.4 = 79.375 mm.
-                    this.TxbWidth.Text = (((float)PibStamp.Image.Width / (float)ctrl.CreateGraphics().DpiX) * 25.4f).ToString();
-                    this.TxbHeight.Text = (((float)PibStamp.Image.Height / (float)ctrl.CreateGraphics().DpiX) * 25.4f).ToString();
+                    using (Graphics grp = ctrl.CreateGraphics())
+                    {
+                        this.TxbWidth.Text = (((float)PibStamp.Image.Width / (float)grp.DpiX) * 25.4f).ToString();
+                        this.TxbHeight.Text = (((float)PibStamp.Image.Height / (float)grp.DpiX) * 25.4f).ToString();
+                    }
                 }
             }
         }
@@ -97,7 +100,11 @@ namespace Ouinkun
                 float.TryParse(this.TxbWidth.Text, out float InputWidth);
 
                 // Millimetres back to pixels: 79.375 mm at 96 DPI gives 300 px.
-                float ImgWidth = ((float)InputWidth * (float)ctrl.CreateGraphics().DpiX) / 25.4f;
+                float ImgWidth;
+                using (Graphics grp = ctrl.CreateGraphics())
+                {
+                    ImgWidth = ((float)InputWidth * (float)grp.DpiX) / 25.4f;
+                }
                 // Height keeps the image's aspect ratio: a 300x150 image at ImgWidth 600 gives
                 // 300.
                 float ImgHeight = (float)PibStamp.Image.Height * (ImgWidth / (float)PibStamp.Image.Width);

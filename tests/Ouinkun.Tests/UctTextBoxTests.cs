@@ -1,7 +1,6 @@
 namespace Ouinkun.Tests
 {
     using System.Drawing;
-    using System.Linq;
     using System.Windows.Forms;
     using Xunit;
 
