@@ -399,9 +399,9 @@ namespace Ouinkun
             this.Text = "押印君";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMnt_FormClosed);
             this.Load += new System.EventHandler(this.FrmMnt_Load);
-            this.Shown += new System.EventHandler(this.FrmMent_Shown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrnMent_MouseMove);
-            this.Resize += new System.EventHandler(this.FrmMent_Resize);
+            this.Shown += new System.EventHandler(this.FrmMnt_Shown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrmMnt_MouseMove);
+            this.Resize += new System.EventHandler(this.FrmMnt_Resize);
             this.PnlCtrl.ResumeLayout(false);
             this.PnlCtrl.PerformLayout();
             this.groupBox1.ResumeLayout(false);

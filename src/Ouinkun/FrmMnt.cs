@@ -460,7 +460,7 @@ namespace Ouinkun
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmMent_Resize(object sender, EventArgs e)
+        private void FrmMnt_Resize(object sender, EventArgs e)
         {
             // Resizing refits the image and stretches the overlay to cover the picture box again.
             this.ReDrawImage();
@@ -553,7 +553,7 @@ namespace Ouinkun
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrnMent_MouseMove(object sender, MouseEventArgs e)
+        private void FrmMnt_MouseMove(object sender, MouseEventArgs e)
         {
         }
 
@@ -622,7 +622,7 @@ namespace Ouinkun
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmMent_Shown(object sender, EventArgs e)
+        private void FrmMnt_Shown(object sender, EventArgs e)
         {
             string[] Args = System.Environment.GetCommandLineArgs();
 
@@ -995,7 +995,7 @@ namespace Ouinkun
             {
                 TextBox txb = (TextBox)DragCtrl.ObjCtrl;
 
-                Font Font = new Font(txb.Font.Name, txb.Font.Size, txb.Font.Style);
+                Font font = new Font(txb.Font.Name, txb.Font.Size, txb.Font.Style);
 
                 Brush brush = new SolidBrush(txb.ForeColor);
 
@@ -1004,14 +1004,14 @@ namespace Ouinkun
 
                 StringFormat stringFormat = new StringFormat();
 
-                Grp.DrawString(txb.Text, Font, brush, x, y, stringFormat);
+                Grp.DrawString(txb.Text, font, brush, x, y, stringFormat);
                 // The measuring width is capped at 1000, so a longer text wraps and gets a taller
                 // box.
-                SizeF sf = Grp.MeasureString(txb.Text, Font, 1000, stringFormat);
+                SizeF sf = Grp.MeasureString(txb.Text, font, 1000, stringFormat);
 
                 DragCtrl.Width = (int)sf.Width;
                 DragCtrl.Height = (int)sf.Height;
-                Font.Dispose();
+                font.Dispose();
                 brush.Dispose();
                 stringFormat.Dispose();
             }
@@ -1039,7 +1039,7 @@ namespace Ouinkun
             {
                 TextBox txb = (TextBox)DragCtrl.ObjCtrl;
 
-                Font Font = new Font(txb.Font.Name, txb.Font.Size, txb.Font.Style);
+                Font font = new Font(txb.Font.Name, txb.Font.Size, txb.Font.Style);
 
                 Brush brush = new SolidBrush(txb.ForeColor);
 
@@ -1049,12 +1049,12 @@ namespace Ouinkun
 
                 StringFormat stringFormat = new StringFormat();
 
-                Grp.DrawString(txb.Text, Font, brush, x, y, stringFormat);
-                SizeF sf = Grp.MeasureString(txb.Text, Font, 1000, stringFormat);
+                Grp.DrawString(txb.Text, font, brush, x, y, stringFormat);
+                SizeF sf = Grp.MeasureString(txb.Text, font, 1000, stringFormat);
 
                 DragCtrl.Width = (int)sf.Width;
                 DragCtrl.Height = (int)sf.Height;
-                Font.Dispose();
+                font.Dispose();
                 brush.Dispose();
                 stringFormat.Dispose();
             }

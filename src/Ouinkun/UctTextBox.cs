@@ -23,7 +23,7 @@ namespace Ouinkun
         {
         }
 
-        private void UctTextBox_Paint(object sender, PaintEventArgs e)
+        private void Pbx_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             Pen p = new Pen(Color.FromArgb(0, 0, 0), 1);
@@ -77,7 +77,7 @@ namespace Ouinkun
             this.Controls.Add(this.Pbx);
             this.Name = "UctTextBox";
             this.Size = new Size(65, 20);
-            this.Pbx.Paint += new PaintEventHandler(this.UctTextBox_Paint);
+            this.Pbx.Paint += new PaintEventHandler(this.Pbx_Paint);
             this.Resize += new System.EventHandler(this.UctTextBox_Resize);
             ((ISupportInitialize)(this.Pbx)).EndInit();
             this.ResumeLayout(false);
