@@ -56,7 +56,7 @@ namespace JalroNex
                 (s, e) =>
                 {
                     //ファイルのときだけファイルをドロップ可能とする
-                    e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : e.Effect = 0;
+                    e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
                 }
                 );
             //ドラッグ＆ドロップ動作時にデータを受け取る

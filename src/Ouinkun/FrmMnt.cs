@@ -12,7 +12,7 @@ namespace Ouinkun
     public partial class FrmMnt : Form
     {
         // クラス内で使用する定数
-        private double CON_DISP_RT = 0.975;
+        private const double CON_DISP_RT = 0.975;
         private const double CON_ZOOMIN_RT = 1.1;
         private const double CON_ZOOMOUT_RT = 0.9;
         private const string CON_FILEEXT_LIST = "*.jpg";
@@ -145,7 +145,7 @@ namespace Ouinkun
             // own afterwards.
             this._bmpImg = (Bitmap)e.BitmapImg.Clone();    //画像コピー(表示用)
             this._bmpImgSave = (Bitmap)this._bmpImg.Clone();        // コピー(保存用)
-            this._fileName = (string)e.FileName.Clone();   //ファイル名
+            this._fileName = e.FileName;   //ファイル名
 
             //キャンバスを作成、Graphicsを取得
             this._canvasTrg = new Bitmap(this._bmpImg.Width, this._bmpImg.Height);
@@ -195,7 +195,7 @@ namespace Ouinkun
             else if (DrawFlg == "C")
             {
                 // Horizontal centring only; the vertical position is kept.
-                bx = ((float)this.PibImgTrg.Width - this._snglZmVl * (float)this._bmpImg.Width) / 2f;
+                bx = (this.PibImgTrg.Width - this._snglZmVl * this._bmpImg.Width) / 2f;
 
                 // 表示倍率(中央)
                 this._rctF = new RectangleF(
@@ -216,21 +216,21 @@ namespace Ouinkun
                 // 617/2000*0.975, about 0.30.
                 if (this._bmpImg.Width > this._bmpImg.Height)
                 {
-                    this._snglZmVl = (float)((double)this.PibImgTrg.Width / (double)this._bmpImg.Width * CON_DISP_RT);
+                    this._snglZmVl = (float)((double)this.PibImgTrg.Width / this._bmpImg.Width * CON_DISP_RT);
                 }
                 else if (this._bmpImg.Width < this._bmpImg.Height)
                 {
-                    this._snglZmVl = (float)((double)this.PibImgTrg.Height / (double)this._bmpImg.Height * CON_DISP_RT);
+                    this._snglZmVl = (float)((double)this.PibImgTrg.Height / this._bmpImg.Height * CON_DISP_RT);
                 }
                 else
                 {
                     // A square image fits the shorter side of the box.
-                    this._snglZmVl = (float)((double)Math.Min(this.PibImgTrg.Width, this.PibImgTrg.Height) / (double)this._bmpImg.Width * CON_DISP_RT);
+                    this._snglZmVl = (float)((double)Math.Min(this.PibImgTrg.Width, this.PibImgTrg.Height) / this._bmpImg.Width * CON_DISP_RT);
                 }
                 // Centres the image in both directions, and keeps the rounded origin in
                 // _pntPicPosS as the base for later panning and zooming.
-                bx = ((float)this.PibImgTrg.Width - this._snglZmVl * (float)this._bmpImg.Width)/2f;
-                by = ((float)this.PibImgTrg.Height - this._snglZmVl * (float)this._bmpImg.Height) / 2f;
+                bx = (this.PibImgTrg.Width - this._snglZmVl * this._bmpImg.Width)/2f;
+                by = (this.PibImgTrg.Height - this._snglZmVl * this._bmpImg.Height) / 2f;
 
                 // 表示倍率((全画面表示)
                 this._rctF = new RectangleF(
@@ -410,24 +410,18 @@ namespace Ouinkun
                     {
                         if (this._curCntrl.ObjType == typeof(System.Windows.Forms.TextBox))
                         {
-                            System.Windows.Forms.TextBox txb = new System.Windows.Forms.TextBox();
-                            txb = (System.Windows.Forms.TextBox)this._curCntrl.ObjCtrl;
-
                             // Dragging stores the new position in image pixels, using the same
                             // conversion as a drop, so the saved image and the hit test agree with
                             // it.
                             this._curCntrl.DropPoint = new Point(
-                                (int)(((float)(e.X - this._rctF.X)) / this._snglZmVl), 
-                                (int)(((float)(e.Y - this._rctF.Y)) / this._snglZmVl));
+                                (int)((e.X - this._rctF.X) / this._snglZmVl), 
+                                (int)((e.Y - this._rctF.Y) / this._snglZmVl));
                         }
                         else if (this._curCntrl.ObjType == typeof(System.Windows.Forms.PictureBox))
                         {
-                            System.Windows.Forms.PictureBox pib = new System.Windows.Forms.PictureBox();
-                            pib = (System.Windows.Forms.PictureBox)this._curCntrl.ObjCtrl;
-
                             this._curCntrl.DropPoint = new Point(
-                                (int)(((float)(e.X - this._rctF.X)) / this._snglZmVl),
-                                (int)(((float)(e.Y - this._rctF.Y)) / this._snglZmVl));
+                                (int)((e.X - this._rctF.X) / this._snglZmVl),
+                                (int)((e.Y - this._rctF.Y) / this._snglZmVl));
                         }
                         this.AddDrawPicCtrlSub(ref this._grpSub, _curCntrl);
                         this._pibSub.Refresh();
@@ -483,7 +477,7 @@ namespace Ouinkun
                 {
                     // Only the date, number, free text and seal controls are accepted as drops.
                     // Anything else shows the no-drop cursor.
-                    e.Effect = e.Data.GetDataPresent(typeof(TextBox)) || e.Data.GetDataPresent(typeof(PictureBox)) ? DragDropEffects.Copy : e.Effect = DragDropEffects.None;
+                    e.Effect = e.Data.GetDataPresent(typeof(TextBox)) || e.Data.GetDataPresent(typeof(PictureBox)) ? DragDropEffects.Copy : DragDropEffects.None;
                 }
             );
 
@@ -493,8 +487,7 @@ namespace Ouinkun
                 {
                     if (e.Data.GetDataPresent(typeof(System.Windows.Forms.TextBox)))
                     {
-                        System.Windows.Forms.TextBox txb = new System.Windows.Forms.TextBox();
-                        txb = (System.Windows.Forms.TextBox)e.Data.GetData(typeof(System.Windows.Forms.TextBox));
+                        System.Windows.Forms.TextBox txb = (System.Windows.Forms.TextBox)e.Data.GetData(typeof(System.Windows.Forms.TextBox));
 
                         DragCtrlDef o = new DragCtrlDef();
                         o.ObjType = typeof(TextBox);
@@ -521,8 +514,7 @@ namespace Ouinkun
                     }
                     else if (e.Data.GetDataPresent(typeof(System.Windows.Forms.PictureBox)))
                     {
-                        System.Windows.Forms.PictureBox pib = new System.Windows.Forms.PictureBox();
-                        pib = (System.Windows.Forms.PictureBox)e.Data.GetData(typeof(System.Windows.Forms.PictureBox));
+                        System.Windows.Forms.PictureBox pib = (System.Windows.Forms.PictureBox)e.Data.GetData(typeof(System.Windows.Forms.PictureBox));
 
                         DragCtrlDef o = new DragCtrlDef();
                         o.ObjType = typeof(PictureBox);
@@ -820,8 +812,7 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void BtnDateEdit_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TextBox txb = this.TxbDate;
-            this.SetFontTextBox(txb);
+            this.SetFontTextBox(this.TxbDate);
         }
 
         /// <summary>
@@ -831,8 +822,7 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void BtnNoEdit_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TextBox txb = this.TxbNo;
-            this.SetFontTextBox(txb);
+            this.SetFontTextBox(this.TxbNo);
         }
 
         /// <summary>
@@ -842,8 +832,7 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void BtnOther1Edit_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TextBox txb = this.TxbOther1;
-            this.SetFontTextBox(txb);
+            this.SetFontTextBox(this.TxbOther1);
         }
 
         /// <summary>
@@ -853,8 +842,7 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void BtnOther2Edit_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TextBox txb = this.TxbOther2;
-            this.SetFontTextBox(txb);
+            this.SetFontTextBox(this.TxbOther2);
         }
 
         /// <summary>
@@ -864,8 +852,7 @@ namespace Ouinkun
         /// <param name="e"></param>
         private void BtnOther3Edit_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TextBox txb = this.TxbOther3;
-            this.SetFontTextBox(txb);
+            this.SetFontTextBox(this.TxbOther3);
         }
 
         /// <summary>
@@ -908,9 +895,8 @@ namespace Ouinkun
                 this.st.Close();
                 return;
             }
-            Bitmap img = e.BitmapImg;
             this.PibStamp.SizeMode = PictureBoxSizeMode.Zoom;
-            this.PibStamp.Image = img;
+            this.PibStamp.Image = e.BitmapImg;
             this.stampWidth = e.Width;
             this.stampHeight = e.Height;
             this.st.Close();
@@ -1077,22 +1063,15 @@ namespace Ouinkun
         /// <param name="TrgCntrl"></param>
         private void AddDrawPicCtrlSub(ref Graphics Grp, DragCtrlDef TrgCntrl)
         {
-            Pen hPen;
-            hPen = new Pen(Color.LightSeaGreen, 0.75f);
+            Pen hPen = new Pen(Color.LightSeaGreen, 0.75f);
             hPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
-            Rectangle rc;
-            rc = new System.Drawing.Rectangle();
+            Rectangle rc = new System.Drawing.Rectangle();
 
-            int x = TrgCntrl.DropPoint.X;
-            int y = TrgCntrl.DropPoint.Y;
-            float w = (float)TrgCntrl.Width;
-            float h = (float)TrgCntrl.Height;
-
-            rc.X = (int)((float)x);
-            rc.Y = (int)((float)y);
-            rc.Width = (int)((float)w);
-            rc.Height = (int)((float)h);
+            rc.X = TrgCntrl.DropPoint.X;
+            rc.Y = TrgCntrl.DropPoint.Y;
+            rc.Width = TrgCntrl.Width;
+            rc.Height = TrgCntrl.Height;
 
             Grp.DrawRectangle(hPen, rc);
             hPen.Dispose();
@@ -1137,8 +1116,7 @@ namespace Ouinkun
                 }
                 else
                 {
-                    DragCtrlDef p = new DragCtrlDef();
-                    p = o;
+                    DragCtrlDef p = o;
                     this.AddDrawCtrl(ref this._grpSub, ref p);
                 }
                 i++;
@@ -1203,11 +1181,11 @@ namespace Ouinkun
             }
 
             this.TxbDate.Enabled = CtrlTextBoxEnable;
-            this.TxbNo.Enabled = CtrlTextBoxEnable; ;
-            this.TxbOther1.Enabled = CtrlTextBoxEnable; ;
-            this.TxbOther2.Enabled = CtrlTextBoxEnable; ;
-            this.TxbOther3.Enabled = CtrlTextBoxEnable; ;
-            this.PibStamp.Enabled = CtrlTextBoxEnable; ;
+            this.TxbNo.Enabled = CtrlTextBoxEnable;
+            this.TxbOther1.Enabled = CtrlTextBoxEnable;
+            this.TxbOther2.Enabled = CtrlTextBoxEnable;
+            this.TxbOther3.Enabled = CtrlTextBoxEnable;
+            this.PibStamp.Enabled = CtrlTextBoxEnable;
 
             this.BtnDateEdit.Enabled = CtrlTextBoxEnable;
             this.BtnNoEdit.Enabled = CtrlTextBoxEnable;
@@ -1289,11 +1267,9 @@ namespace Ouinkun
             // overlap the earliest one is picked. Returns -1 when nothing is hit or the list is
             // empty.
             int intIdx = -1;
-            int i = 0;
-            System.Drawing.Rectangle rc;
-            rc = new Rectangle();
+            System.Drawing.Rectangle rc = new Rectangle();
 
-            for(i = 0; i < this._lstCntrl.Count; i++)
+            for(int i = 0; i < this._lstCntrl.Count; i++)
             { 
                 rc.X = this._lstCntrl[i].DropPoint.X;
                 rc.Y = this._lstCntrl[i].DropPoint.Y;

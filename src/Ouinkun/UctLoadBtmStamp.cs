@@ -2,7 +2,6 @@ namespace Ouinkun
 {
     using System;
     using JalroNex;
-    using Ouinkun.Properties;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
@@ -68,8 +67,8 @@ namespace Ouinkun
                     // Pixels to millimetres: 300 px at 96 DPI gives 300 / 96 * 25.4 = 79.375 mm.
                     using (Graphics grp = ctrl.CreateGraphics())
                     {
-                        this.TxbWidth.Text = (((float)PibStamp.Image.Width / (float)grp.DpiX) * 25.4f).ToString();
-                        this.TxbHeight.Text = (((float)PibStamp.Image.Height / (float)grp.DpiX) * 25.4f).ToString();
+                        this.TxbWidth.Text = ((PibStamp.Image.Width / grp.DpiX) * 25.4f).ToString();
+                        this.TxbHeight.Text = ((PibStamp.Image.Height / grp.DpiX) * 25.4f).ToString();
                     }
                 }
             }
@@ -103,11 +102,11 @@ namespace Ouinkun
                 float ImgWidth;
                 using (Graphics grp = ctrl.CreateGraphics())
                 {
-                    ImgWidth = ((float)InputWidth * (float)grp.DpiX) / 25.4f;
+                    ImgWidth = (InputWidth * grp.DpiX) / 25.4f;
                 }
                 // Height keeps the image's aspect ratio: a 300x150 image at ImgWidth 600 gives
                 // 300.
-                float ImgHeight = (float)PibStamp.Image.Height * (ImgWidth / (float)PibStamp.Image.Width);
+                float ImgHeight = PibStamp.Image.Height * (ImgWidth / PibStamp.Image.Width);
 
                 er.Width = (int)System.Math.Round(ImgWidth);
                 er.Height = (int)System.Math.Round(ImgHeight);
@@ -143,8 +142,8 @@ namespace Ouinkun
             float.TryParse(this.TxbWidth.Text, out float Wid);
             if (this.PibStamp.Image != null)
             {
-                float Height = (float)this.PibStamp.Image.Height * ((float)Wid / (float)this.PibStamp.Image.Width);
-                this.TxbHeight.Text = System.Math.Round((double)Height).ToString();
+                float Height = this.PibStamp.Image.Height * (Wid / this.PibStamp.Image.Width);
+                this.TxbHeight.Text = System.Math.Round(Height).ToString();
             }
         }
         /// <summary>
@@ -157,8 +156,8 @@ namespace Ouinkun
             float.TryParse(this.TxbHeight.Text, out float Hgt);
             if (this.PibStamp.Image != null)
             {
-                float Width = (float)this.PibStamp.Image.Width * ((float)Hgt / (float)this.PibStamp.Image.Height);
-                this.TxbWidth.Text = System.Math.Round((double)Width).ToString();
+                float Width = this.PibStamp.Image.Width * (Hgt / this.PibStamp.Image.Height);
+                this.TxbWidth.Text = System.Math.Round(Width).ToString();
             }
         }
 

@@ -26,7 +26,7 @@ namespace Ouinkun
         private void Pbx_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            Pen p = new Pen(Color.FromArgb(0, 0, 0), 1);
+            Pen p = new Pen(Color.Black, 1);
             // The frame runs one pixel outside the box, which sits at (1,1), so at the designed
             // size it is drawn from (0,0) to (64,19), inside the 65 by 20 picture box.
             Rectangle r = new Rectangle(this.TxbDate.Location.X - 1, this.TxbDate.Location.Y - 1, this.TxbDate.Width + 1, this.TxbDate.Height + 1);
