@@ -1,6 +1,7 @@
 namespace Ouinkun.Tests
 {
     using System;
+    using System.Drawing;
     using System.Windows.Forms;
     using Xunit;
 
@@ -37,8 +38,7 @@ namespace Ouinkun.Tests
                 foreach (Control c in new Control[] { txb, new PictureBox() })
                 {
                     FormDriver.Call(dragDrop, "EnableDragDrop", c, "*.jpg");
-                    DataObject file = new DataObject(DataFormats.FileDrop, new[] { path });
-                    FormDriver.Call(c, "OnDragDrop", new DragEventArgs(file, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
+                    FormDriver.Drop(c, new DataObject(DataFormats.FileDrop, new[] { path }), Point.Empty);
                 }
 
                 Assert.Equal(path, txb.Text);

@@ -66,11 +66,13 @@ namespace Ouinkun.Tests
         }
 
         /// <summary>Drops data on the picture area at a client point, through its own OnDragDrop.</summary>
-        public void Drop(object data, Point client)
+        public void Drop(object data, Point client) => Drop(this.Picture, data, client);
+
+        public static void Drop(Control target, object data, Point client)
         {
-            Point s = this.Picture.PointToScreen(client);
+            Point s = target.PointToScreen(client);
             DragEventArgs e = new DragEventArgs(data as IDataObject ?? new DataObject(data), 0, s.X, s.Y, DragDropEffects.All, DragDropEffects.Copy);
-            Call(this.Picture, "OnDragDrop", e);
+            Call(target, "OnDragDrop", e);
         }
 
         public void Open(string path) => this.Drop(new DataObject(DataFormats.FileDrop, new[] { path }), Point.Empty);
